@@ -24,6 +24,3 @@ public sealed record ScanProgressUpdate(
         wait is null ? string.Empty : DisplayHelpers.WaitingFor(wait.Root),
         IsMilestone: false, IsWait: true, Wait: wait);
 }
-
-/// <summary>One row in the end-of-run skip summary: a failure category and its file count.</summary>
-public sealed record ErrorBucket(string Category, int Count);

@@ -4,7 +4,7 @@ namespace InstallerClean.Resources {
     using System.Resources;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("InstallerClean.ResxGen", "1.0.0.0")]
-    public static class Strings {
+    public static partial class Strings {
         private static readonly global::System.Resources.ResourceManager Manager = new global::System.Resources.ResourceManager("InstallerClean.Resources.Strings", typeof(Strings).Assembly);
 
         internal static global::System.Resources.ResourceManager ResourceManager {
