@@ -13,6 +13,7 @@ namespace InstallerClean;
 /// </summary>
 internal static class Program
 {
+    [STAThread]
     internal static int Main(string[] args)
     {
         AppSettings settings = AppSettingsStore.Load();
@@ -38,9 +39,13 @@ internal static class Program
                 Console.WriteLine(Usage());
                 WriteEvent(CliEventClass.HardError, Strings.Cli_EventLogNoArguments);
                 return 1;
-            default:
+            case CliCommand.ScanOnly:
                 Scan();
                 return 0;
+            case CliCommand.Delete:
+                return Delete();
+            default:
+                return Move(invocation.MoveDestination ?? settings.MoveDestination);
         }
     }
 
@@ -93,6 +98,90 @@ internal static class Program
         }
 
         return scan;
+    }
+
+    /// <summary>Scans, then sends the removable files to the Recycle Bin.</summary>
+    private static int Delete()
+    {
+        ScanResult scan = Scan();
+        if (scan.RemovableFiles.Count == 0)
+        {
+            Console.WriteLine(Strings.Cli_NothingToDo);
+            return 0;
+        }
+
+        Console.WriteLine(Format(Strings.Cli_DeletingFiles, scan.RemovableFiles.Count));
+        var (recycled, errors) = ShellFileOperations.Recycle(scan.RemovableFiles.Select(file => file.FilePath).ToList());
+        Console.WriteLine(Format(Strings.Cli_DeletedFiles, recycled));
+        PrintErrors(errors);
+        CliOperationOutcome outcome = CliContract.ClassifyFileOperation(recycled, errors.Count);
+        WriteEvent(outcome.EventClass, Format(Strings.Cli_EventLogDeleteSummary, recycled, errors.Count));
+        return outcome.ExitCode;
+    }
+
+    /// <summary>Checks the destination, scans, then moves the removable files into the destination.</summary>
+    private static int Move(string destination)
+    {
+        string installer = Path.GetFullPath(InstallerFolderToken.InstallerFolder);
+        (string Message, string EventMessage)? refused =
+            string.IsNullOrEmpty(destination) ? (Strings.Cli_NoMoveDestination, Strings.Cli_EventLogMoveNoDestination)
+            : !Path.IsPathFullyQualified(destination) ? (Strings.Cli_MoveDestinationRelative, Strings.Cli_EventLogMoveDestinationRelative)
+            : IsSameOrInside(Path.GetFullPath(destination), installer) ? (Strings.Cli_MoveDestinationInsideInstaller, Strings.Cli_EventLogMoveDestinationInsideInstaller)
+            : null;
+        if (refused is var (message, eventMessage))
+        {
+            Console.Error.WriteLine(Format(message, destination));
+            WriteEvent(CliEventClass.HardError, Format(eventMessage, destination));
+            return 1;
+        }
+
+        ScanResult scan = Scan();
+        if (scan.RemovableFiles.Count == 0)
+        {
+            Console.WriteLine(Strings.Cli_NothingToDo);
+            return 0;
+        }
+
+        Directory.CreateDirectory(destination);
+        Console.WriteLine(Format(Strings.Cli_MovingFiles, scan.RemovableFiles.Count, destination));
+        MoveResult result;
+        try
+        {
+            result = ShellFileOperations.Move(scan.RemovableFiles.Select(file => file.FilePath).ToList(), destination);
+        }
+        catch (MoveAbortedException aborted)
+        {
+            Console.Error.WriteLine(Format(
+                aborted.Reason == MoveAbortReason.NotEnoughSpace ? Strings.Cli_MoveNotEnoughSpace : Strings.Cli_DestinationChangedMidBatch,
+                aborted.Partial.MovedCount, aborted.Destination));
+            PrintErrors(aborted.Partial.Errors);
+            CliOperationOutcome abortedOutcome = CliContract.ClassifyAbortedMove(aborted.Partial.MovedCount);
+            WriteEvent(abortedOutcome.EventClass, Format(Strings.Cli_EventLogMoveAborted, aborted.Partial.MovedCount, aborted.Destination, aborted.Message));
+            return abortedOutcome.ExitCode;
+        }
+
+        Console.WriteLine(Format(Strings.Cli_MovedFiles, result.MovedCount, destination));
+        PrintErrors(result.Errors);
+        CliOperationOutcome outcome = CliContract.ClassifyFileOperation(result.MovedCount, result.Errors.Count);
+        WriteEvent(outcome.EventClass, Format(Strings.Cli_EventLogMoveSummary, result.MovedCount, destination, result.Errors.Count));
+        return outcome.ExitCode;
+    }
+
+    private static bool IsSameOrInside(string path, string folder) =>
+        Path.TrimEndingDirectorySeparator(path).Equals(folder, StringComparison.OrdinalIgnoreCase)
+        || path.StartsWith(Path.TrimEndingDirectorySeparator(folder) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase);
+
+    /// <summary>The errors grouped by kind, each group under its heading with its files' paths.</summary>
+    private static void PrintErrors(IEnumerable<FileOperationError> errors)
+    {
+        foreach (var group in errors.GroupBy(error => error.GetType()))
+        {
+            Console.Error.WriteLine(group.First().LocalisedGroupHeading(group.Count()));
+            foreach (var error in group)
+            {
+                Console.Error.WriteLine($"  {error.FilePath}");
+            }
+        }
     }
 
     /// <summary>One Application event-log entry of the class's ID and severity; a notice on standard error when it cannot be written.</summary>

@@ -19,12 +19,10 @@ namespace InstallerClean.Interop.Native
         void FinishOperations(int hrResult);
         void PreRenameItem(uint dwFlags, nint psiItem, nint pszNewName);
         void PostRenameItem(uint dwFlags, nint psiItem, nint pszNewName, int hrRename, nint psiNewlyCreated);
-        void PreNewItem(uint dwFlags, nint psiDestinationFolder, nint pszNewName);
-        void PostNewItem(uint dwFlags, nint psiDestinationFolder, nint pszNewName, nint pszTemplateName, uint dwFileAttributes, int hrNew, nint psiNewItem);
-        void UpdateProgress(uint iWorkTotal, uint iWorkSoFar);
-        void ResetTimer();
-        void PauseTimer();
-        void ResumeTimer();
+        void PreMoveItem(uint dwFlags, nint psiItem,
+            nint psiDestinationFolder, nint pszNewName);
+        void PostMoveItem(uint dwFlags, nint psiItem,
+            nint psiDestinationFolder, nint pszNewName, int hrMove, nint psiNewlyCreated);
         void PreCopyItem(uint dwFlags, nint psiItem,
             nint psiDestinationFolder, nint pszNewName);
         void PostCopyItem(uint dwFlags, nint psiItem,
@@ -34,9 +32,11 @@ namespace InstallerClean.Interop.Native
         /// A failed delete is reported in hrDelete rather than by throwing.
         /// </summary>
         void PostDeleteItem(uint dwFlags, nint psiItem, int hrDelete, nint psiNewlyCreated);
-        void PreMoveItem(uint dwFlags, nint psiItem,
-            nint psiDestinationFolder, nint pszNewName);
-        void PostMoveItem(uint dwFlags, nint psiItem,
-            nint psiDestinationFolder, nint pszNewName, int hrMove, nint psiNewlyCreated);
+        void PreNewItem(uint dwFlags, nint psiDestinationFolder, nint pszNewName);
+        void PostNewItem(uint dwFlags, nint psiDestinationFolder, nint pszNewName, nint pszTemplateName, uint dwFileAttributes, int hrNew, nint psiNewItem);
+        void UpdateProgress(uint iWorkTotal, uint iWorkSoFar);
+        void ResetTimer();
+        void PauseTimer();
+        void ResumeTimer();
     }
 }

@@ -20,4 +20,16 @@ internal static partial class NativeMethods
 
     internal const string INSTALLPROPERTY_LOCALPACKAGE = "LocalPackage";
     internal const string INSTALLPROPERTY_PATCHSTATE = "State";
+
+    internal static readonly Guid CLSID_FileOperation = new("3AD05575-8857-4850-9277-11B85BDB8E09");
+    internal static readonly Guid IID_IFileOperation = new("947AAB5F-0A5C-4C13-B4D6-4BF7836FC9F8");
+    internal static readonly Guid IID_IShellItem = new("43826D1E-E718-42EE-BC55-A1E261C37BFE");
+    internal const uint CLSCTX_ALL = 0x17;
+
+    internal const uint FOF_SILENT = 0x4;
+    internal const uint FOF_NOCONFIRMATION = 0x10;
+    internal const uint FOF_ALLOWUNDO = 0x40;
+    internal const uint FOF_NOCONFIRMMKDIR = 0x200;
+    internal const uint FOF_NOERRORUI = 0x400;
+    internal const uint FOFX_RECYCLEONDELETE = 0x80000;
 }
