@@ -24,10 +24,6 @@ internal static partial class NativeMethods
     private const int E_NOTIMPL = unchecked((int)0x80004001);
     private const int E_FAIL = unchecked((int)0x80004005);
     private const int REGDB_E_CLASSNOTREG = unchecked((int)0x80040154);
-    private const int FileNotFound = unchecked((int)0x80070002);
-    private const int PathNotFound = unchecked((int)0x80070003);
-    private const int AccessDenied = unchecked((int)0x80070005);
-    private const int DiskFull = unchecked((int)0x80070070);
     private const int Cancelled = unchecked((int)0x800704C7);
 
     private static readonly StrategyBasedComWrappers Wrappers = new();
@@ -130,7 +126,7 @@ internal static partial class NativeMethods
     internal static int SHCreateItemFromParsingName(string pszPath, nint pbc, in Guid riid, out nint ppv)
     {
         ppv = Path.Exists(pszPath) ? ShellItemFor(pszPath) : 0;
-        return ppv == 0 ? FileNotFound : S_OK;
+        return ppv == 0 ? HR_FILE_NOT_FOUND : S_OK;
     }
 
     private static nint ShellItemFor(string path) =>
@@ -261,7 +257,7 @@ internal static partial class NativeMethods
         {
             if (!File.Exists(source))
             {
-                return (FileNotFound, 0);
+                return (HR_FILE_NOT_FOUND, 0);
             }
 
             if ((flags & FOFX_RECYCLEONDELETE) != 0)
@@ -310,10 +306,10 @@ internal static partial class NativeMethods
 
         private static int HResultOf(Exception e) => e switch
         {
-            FileNotFoundException => FileNotFound,
-            DirectoryNotFoundException => PathNotFound,
-            UnauthorizedAccessException => AccessDenied,
-            IOException { HResult: 28 } => DiskFull, // ENOSPC, as .NET reports it on Linux
+            FileNotFoundException => HR_FILE_NOT_FOUND,
+            DirectoryNotFoundException => HR_PATH_NOT_FOUND,
+            UnauthorizedAccessException => HR_ACCESS_DENIED,
+            IOException { HResult: 28 } => HR_DISK_FULL, // ENOSPC, as .NET reports it on Linux
             _ => e.HResult < 0 ? e.HResult : E_FAIL,
         };
 

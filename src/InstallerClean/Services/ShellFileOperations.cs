@@ -13,13 +13,6 @@ namespace InstallerClean.Services;
 /// </summary>
 internal static unsafe partial class ShellFileOperations
 {
-    private const int FileNotFound = unchecked((int)0x80070002);
-    private const int PathNotFound = unchecked((int)0x80070003);
-    private const int AccessDeniedResult = unchecked((int)0x80070005);
-    private const int SharingViolation = unchecked((int)0x80070020);
-    private const int LockViolation = unchecked((int)0x80070021);
-    private const int DiskFull = unchecked((int)0x80070070);
-
     private const uint NoUi = FOF_SILENT | FOF_NOCONFIRMATION | FOF_NOERRORUI | FOF_NOCONFIRMMKDIR;
 
     /// <summary>
@@ -106,7 +99,7 @@ internal static unsafe partial class ShellFileOperations
             {
                 moved++;
             }
-            else if (result is not (PathNotFound or DiskFull))
+            else if (result is not (HR_PATH_NOT_FOUND or HR_DISK_FULL))
             {
                 errors.Add(MoveError(sink.FilePath, result));
             }
@@ -126,9 +119,9 @@ internal static unsafe partial class ShellFileOperations
 
     private static FileOperationError MoveError(string file, int hr) => hr switch
     {
-        FileNotFound => new MissingSourceFile(file),
-        AccessDeniedResult => new AccessDenied(file),
-        SharingViolation or LockViolation => new FileInUse(file),
+        HR_FILE_NOT_FOUND => new MissingSourceFile(file),
+        HR_ACCESS_DENIED => new AccessDenied(file),
+        HR_SHARING_VIOLATION or HR_LOCK_VIOLATION => new FileInUse(file),
         _ => new IOFailure(file),
     };
 
@@ -218,8 +211,8 @@ internal static unsafe partial class ShellFileOperations
         {
             AbortReason = hr switch
             {
-                PathNotFound => MoveAbortReason.DestinationChangedMidBatch,
-                DiskFull => MoveAbortReason.NotEnoughSpace,
+                HR_PATH_NOT_FOUND => MoveAbortReason.DestinationChangedMidBatch,
+                HR_DISK_FULL => MoveAbortReason.NotEnoughSpace,
                 _ => AbortReason,
             };
             progress?.Report(new ScanProgressUpdate(file, IsMilestone: false, Position: ++done, Total: total));

@@ -9,6 +9,14 @@ internal static partial class NativeMethods
     internal const uint ERROR_MORE_DATA = 234;
     internal const uint ERROR_NO_MORE_ITEMS = 259;
 
+    // HRESULT_FROM_WIN32 of the Win32 errors that the shell reports for a file.
+    internal const int HR_FILE_NOT_FOUND = unchecked((int)0x80070002);
+    internal const int HR_PATH_NOT_FOUND = unchecked((int)0x80070003);
+    internal const int HR_ACCESS_DENIED = unchecked((int)0x80070005);
+    internal const int HR_SHARING_VIOLATION = unchecked((int)0x80070020);
+    internal const int HR_LOCK_VIOLATION = unchecked((int)0x80070021);
+    internal const int HR_DISK_FULL = unchecked((int)0x80070070);
+
     internal const uint MSIINSTALLCONTEXT_ALL = 7;
 
     internal const uint MSIPATCHSTATE_SUPERSEDED = 2;
