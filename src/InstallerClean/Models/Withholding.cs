@@ -1,14 +1,14 @@
 namespace InstallerClean.Models;
 
 /// <summary>
-/// What enumerating the installer's records came to: the records read and those that could not be.
+/// What enumerating the installer's records came to: the records that could not be read.
 /// </summary>
-public readonly record struct EnumerationCensus(int RecordsRead, int RecordsUnreadable);
+public readonly record struct EnumerationCensus(int RecordsUnreadable);
 
 /// <summary>
-/// How many file identities were read, and how many could not be established.
+/// How many file identities could not be established.
 /// </summary>
-public readonly record struct FileIdentityReadTally(int Read, int Unestablished);
+public readonly record struct FileIdentityReadTally(int Unestablished);
 
 /// <summary>
 /// The withheld files, counted by the condition that withheld them.

@@ -28,14 +28,13 @@ internal static unsafe partial class ShellFileOperations
         int recycled = 0;
         foreach (var sink in sinks)
         {
-            int result = sink.Reported ? sink.Result : performed;
-            if (result < 0 || !sink.Reported)
+            if (!sink.Reported || sink.Result < 0)
             {
-                errors.Add(new RecycleFailed(sink.FilePath, result));
+                errors.Add(new RecycleFailed(sink.FilePath, sink.Reported ? sink.Result : performed));
             }
             else if (!sink.NewlyCreated)
             {
-                errors.Add(new PermanentlyDeleted(sink.FilePath, result));
+                errors.Add(new PermanentlyDeleted(sink.FilePath, sink.Result));
             }
             else
             {
