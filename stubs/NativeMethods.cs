@@ -160,9 +160,8 @@ internal static partial class NativeMethods
         buffer[value.Length] = '\0';
     }
 
-    /// <summary>The stand-in for a shell item: a path.</summary>
-    [GeneratedComClass]
-    private sealed partial class StandInShellItem(string path)
+    /// <summary>The stand-in for a shell item: a path, seen from native code as IUnknown alone.</summary>
+    private sealed class StandInShellItem(string path)
     {
         public string Path => path;
 
