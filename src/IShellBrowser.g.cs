@@ -165,5 +165,5 @@ internal class ShellViewInterfaceType : global::System.Runtime.InteropServices.M
 {
     public static unsafe void** ManagedVirtualMethodTable => (void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer<ShellViewVtableLayout>(in ShellViewVtableSource.Vtable);
 
-    public static global::System.Guid Iid { get; } = new(0xE7A1AF80, 0x4D96, 0x11CF, 0x96, 0x0C, 0x00, 0x80, 0xC7, 0xF4, 0xEE, 0x85);
+    public static global::System.Guid Iid { get; } = new(0x000214E3, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
 }
