@@ -15,6 +15,5 @@ public static class InstallerFolderToken
         "Installer");
 
     /// <summary><paramref name="text"/> with every placeholder replaced by the Installer folder.</summary>
-    public static string Resolve(string text) =>
-        text.Contains(Token, StringComparison.Ordinal) ? text.Replace(Token, InstallerFolder, StringComparison.Ordinal) : text;
+    public static string Resolve(string text) => text.Replace(Token, InstallerFolder, StringComparison.Ordinal);
 }

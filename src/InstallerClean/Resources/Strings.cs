@@ -1,6 +1,6 @@
 namespace InstallerClean.Resources;
 
-/// A generated accessor over Strings.resx plus the lookup helpers. Get(key) resolves every
+/// The Strings.resx accessors that Strings.Designer.cs lacks. Get(key) there resolves every
 /// {InstallerFolderToken} inline, so a caller that captures a localised string into a
 /// field or composes it into another string still sees the literal product path.
 public static partial class Strings
