@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
 using static System.Runtime.InteropServices.ComWrappers;
-using Shell32 = InstallerClean.Interop.Native;
 using Native = InstallerClean.Interop.Native;
 
 // ============================================================
@@ -12,7 +11,7 @@ using Native = InstallerClean.Interop.Native;
 
 [DynamicInterfaceCastableImplementation]
 internal interface IShellBrowserImpl
-    : Shell32.IShellBrowser
+    : Native.IShellBrowser
 {
     /// <summary>
     /// FixedAddressValueType keeps this static table at a fixed address, because
@@ -36,7 +35,7 @@ internal interface IShellBrowserImpl
             // GetInstance recovers the managed object behind the dispatch pointer, and its HRESULT
             // is passed through unchanged, so a non-zero value from the managed side reaches the
             // shell as returned.
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .ContextSensitiveHelp(fEnterMode);
         }
         catch (Exception e)
@@ -54,7 +53,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .InsertMenusSB(hmenuShared, lpMenuWidths);
         }
         catch (Exception e)
@@ -70,7 +69,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .SetMenuSB(hmenuShared, holemenuRes, hwndActiveObject);
         }
         catch (Exception e)
@@ -86,7 +85,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .RemoveMenusSB(hmenuShared);
         }
         catch (Exception e)
@@ -102,7 +101,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .SetStatusTextSB(pszStatusText);
         }
         catch (Exception e)
@@ -118,7 +117,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .EnableModelessSB(fEnable);
         }
         catch (Exception e)
@@ -134,7 +133,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .TranslateAcceleratorSB(pmsg, wID);
         }
         catch (Exception e)
@@ -150,7 +149,7 @@ internal interface IShellBrowserImpl
         int __retVal;
         try
         {
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellBrowser>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellBrowser>(__this_native)
                 .BrowseObject(pidl, wFlags);
         }
         catch (Exception e)
@@ -181,7 +180,7 @@ internal class ShellBrowserMarshaller
 // ShellView CCW
 // ============================================================
 
-internal class ShellAuxMarshaller
+internal class ShellViewMarshaller
     : IIUnknownInterfaceType
 {
     /// <summary>
@@ -198,17 +197,17 @@ internal class ShellAuxMarshaller
 }
 
 // ============================================================
-// ShellNavigation CCW
+// ServiceProvider CCW
 // ============================================================
 
-internal class ShellNavigationMarshaller
+internal class ServiceProviderMarshaller
     : IIUnknownInterfaceType
 {
     /// <summary>
-    /// The navigation identity uses the table held on ShellNavigationInterface rather than one
+    /// The service provider identity uses the table held on IServiceProviderImpl rather than one
     /// declared in this file.
     /// </summary>
-    public static unsafe void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(in ShellNavigationInterface.Vtable);
+    public static unsafe void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(in IServiceProviderImpl.Vtable);
 
     /// <summary>
     /// Interface identifier in Guid byte order; the first four bytes form the little-endian Data1
@@ -223,7 +222,7 @@ internal class ShellNavigationMarshaller
 
 [DynamicInterfaceCastableImplementation]
 internal interface IShellWindowsImpl
-    : Shell32.IShellWindows
+    : Native.IShellWindows
 {
     /// <summary>
     /// FixedAddressValueType pins this table so the pointer taken by ShellWindowsMarshaller stays
@@ -240,7 +239,7 @@ internal interface IShellWindowsImpl
         {
             // The cookie is forwarded untouched, and the managed method's HRESULT is returned as
             // is.
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellWindows>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellWindows>(__this_native)
                 .Revoke(lCookie);
         }
         catch (Exception e)
@@ -260,7 +259,7 @@ internal interface IShellWindowsImpl
         {
             // fActive arrives as a 16-bit short and is forwarded without conversion, so the
             // managed side receives the raw value.
-            __retVal = ComInterfaceDispatch.GetInstance<Shell32.IShellWindows>(__this_native)
+            __retVal = ComInterfaceDispatch.GetInstance<Native.IShellWindows>(__this_native)
                 .OnActivated(lCookie, fActive);
         }
         catch (Exception e)

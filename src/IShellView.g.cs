@@ -9,7 +9,7 @@ internal unsafe interface IShellViewDynamicImpl :
     global::InstallerClean.Interop.Native.IShellView
 {
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    public static readonly ShellAuxVtable Vtable;
+    public static readonly ShellViewVtable Vtable;
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvMemberFunction) })]
     internal static int ABI_ContextSensitiveHelp(global::System.Runtime.InteropServices.ComWrappers.ComInterfaceDispatch* __this_native, global::System.Int32 fEnterMode)
     {
@@ -163,7 +163,7 @@ internal unsafe interface IShellViewDynamicImpl :
 
 internal class ShellViewInterfaceType : global::System.Runtime.InteropServices.Marshalling.IIUnknownInterfaceType
 {
-    public static unsafe void** ManagedVirtualMethodTable => (void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer<ShellViewVtableLayout>(in ShellViewVtableSource.Vtable);
+    public static unsafe void** ManagedVirtualMethodTable => (void**)global::System.Runtime.CompilerServices.Unsafe.AsPointer<ShellViewVtable>(in IShellViewDynamicImpl.Vtable);
 
     public static global::System.Guid Iid { get; } = new(0x000214E3, 0x0000, 0x0000, 0xC0, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x46);
 }
