@@ -1,3 +1,5 @@
+using InstallerClean.Interop.Native;
+
 namespace InstallerClean.Models;
 
 /// <summary>
@@ -40,8 +42,8 @@ public sealed record RecycleFailed(string FilePath, int HResult) : FileOperation
     /// </summary>
     public override string LocalisedMessage => HResult switch
     {
-        unchecked((int)0x80070005) => string.Format(Resources.Strings.Error_RecycleAccessDenied, $"0x{HResult:X8}"),
-        unchecked((int)0x80070020) or unchecked((int)0x80070021) => string.Format(Resources.Strings.Error_RecycleInUse, $"0x{HResult:X8}"),
+        NativeMethods.HR_ACCESS_DENIED => string.Format(Resources.Strings.Error_RecycleAccessDenied, $"0x{HResult:X8}"),
+        NativeMethods.HR_SHARING_VIOLATION or NativeMethods.HR_LOCK_VIOLATION => string.Format(Resources.Strings.Error_RecycleInUse, $"0x{HResult:X8}"),
         _ => string.Format(Resources.Strings.Error_ShellRecycleFailed, $"0x{HResult:X8}"),
     };
 }

@@ -78,8 +78,7 @@ public record ScanResult(
     public bool HasSourceRootsGivenUpKeepingFiles => SourceRootsGivenUp.Any(root => root.KeptAnyFile);
 
     /// <summary>
-    /// The same total, kept under its old name: tests and the summary line read it.
-    /// Summing the two parts keeps the five pre-existing constructor sites truthful.
+    /// The registered packages missing from disk: the affected and the unaffected counts together.
     /// </summary>
     public int MissingFromDiskCount => MissingAffectedCount + MissingUnaffectedCount;
 
@@ -143,13 +142,13 @@ public record ScanResult(
             }
 
             // The whole walk on one shared condition, on a scan that offers it.
-            bool wholesaleApproximant = WithheldBy.WholesaleCount == withheld
+            bool wholeWalkOffer = WithheldBy.WholesaleCount == withheld
                 && RemovableFiles.All(file => file.IsRemovablePatch);
             // Applies only when the wholesale condition withheld every file and every removable
             // file is a removable patch. All returns true on an empty list, so with no removable
             // files the count alone decides: 4 withheld with WholesaleCount 4 gives
             // WholeWalkOffer.
-            if (wholesaleApproximant)
+            if (wholeWalkOffer)
             {
                 // This check runs before the split sum, so a scan whose three split counts also
                 // add up to the total still gets the whole-walk offer.
