@@ -154,7 +154,7 @@ public static class CachedFileAge
 
     /// <summary>
     /// Whether a file whose timestamps amount to <paramref name="times"/>, read with the scan clock showing
-    /// <paramref name="scanClock"/>, is of before that clock.
+    /// <paramref name="scanClock"/>, is from before that clock.
     /// </summary>
     public static bool IsBeforeTheClock(FileTimesRead outcome, FileTimes times, DateTimeOffset scanClock)
         => Judge(outcome, times, scanClock) == CachedFileAgeVerdict.BeforeTheClock;
