@@ -31,13 +31,8 @@ public readonly record struct WithholdingSplit
 /// </summary>
 public enum WithholdingLeg
 {
-    CandidateIdentity,
-    DeclaredPatchUnestablished,
-    DeclaredProductUnestablished,
     FileIdentity,
-    RecordedPath,
-    ScreenUnanswered,
-    SecondInstance
+    RecordedPath
 }
 
 /// <summary>
